@@ -36,6 +36,7 @@ namespace Bauteileverwaltung
             this.txtBezeichnung.TabIndex = 0;
             this.txtBezeichnung.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBezeichnung_KeyDown);
             this.txtBezeichnung.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtBezeichnung_KeyUp);
+            this.txtBezeichnung.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.VerboteneZeichen);
             // 
             // btnSpeichern
             // 
@@ -68,6 +69,7 @@ namespace Bauteileverwaltung
             this.btnBildLoeschen.TabIndex = 4;
             this.btnBildLoeschen.Text = "Bild löschen";
             this.btnBildLoeschen.UseVisualStyleBackColor = true;
+            this.btnBildLoeschen.Click += new System.EventHandler(this.btnBildLoeschen_Click);
             // 
             // btnBildAuswaehlen
             // 

@@ -109,6 +109,12 @@ namespace Bauteileverwaltung
             this.picBild.ImageLocation = ofdBildAuswaehlen.FileName;
         }
 
+        private void btnBildLoeschen_Click(object sender, EventArgs e)
+        {
+            this.picBild.Image = null;
+            ofdBildAuswaehlen.FileName = "";
+        }
+
         /// <summary>
         /// Blocks the characters listed in VerboteneZeichen1KeyPressEvent.
         /// </summary>
