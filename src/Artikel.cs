@@ -187,7 +187,7 @@ namespace Bauteileverwaltung {
             Formatierung F = new Formatierung();
 
             // A single space stands for "no picture" when the article is saved. ArtikelAnzeigen
-            // only reloads a picture when the stored string is non-empty.
+            // only reloads a picture when the stored string is not blank.
             if (BildPfad[1] == null)
                 BildPfad[1] = " ";
 
@@ -460,9 +460,10 @@ namespace Bauteileverwaltung {
                     txtVerpackungsgewicht.Text = "";
                 else
                     txtVerpackungsgewicht.Text = SQLReader.GetDecimal(10).ToString();
-                // The picture path read from the database replaces BildPfad[1]. Only a non-empty
-                // path is loaded into the picture box.
-                if (SQLReader.GetString(11).Length > 0) {
+                // The picture path read from the database replaces BildPfad[1]. Only a path that is
+                // not blank is loaded into the picture box; the single space saved for "no
+                // picture" counts as none.
+                if (SQLReader.GetString(11).Trim().Length > 0) {
                     BildPfad[1] = SQLReader.GetString(11);
                     picboxBild.Image = BildZuweisen(BildPfad[1]);
                 } else
