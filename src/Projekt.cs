@@ -66,7 +66,7 @@ namespace Bauteileverwaltung
 
             if (System.IO.File.Exists(_Pfad))
             {
-                Datei = new FileStream(_Pfad, FileMode.Open);
+                Datei = new FileStream(_Pfad, FileMode.Open, FileAccess.Read);
                 byte[] BildBytes = new byte[Convert.ToInt32(Datei.Length)];
                 Datei.Read(BildBytes, 0, Convert.ToInt32(Datei.Length));
                 Bild = (Bitmap)Bitmap.FromStream(Datei);
@@ -184,7 +184,8 @@ namespace Bauteileverwaltung
             // A ProjektID of 0 is passed for a project that has not been saved yet. The id that
             // ProjektdatenSchreiben sets is taken over, which unlocks adding parts, files and
             // links.
-            Projektdaten.ProjektdatenSchreiben(txtName.Text, ProjektID, rtxtBeschreibung.Text, picBild.ImageLocation);
+            // ImageLocation is null while no picture was ever chosen; an empty path stands for none.
+            Projektdaten.ProjektdatenSchreiben(txtName.Text, ProjektID, rtxtBeschreibung.Text, picBild.ImageLocation ?? "");
             ProjektID = Projektdaten.ID;
 
             grpboxBauelemente.Enabled = true;

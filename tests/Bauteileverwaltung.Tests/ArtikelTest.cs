@@ -112,12 +112,12 @@ namespace Bauteileverwaltung.Tests
             Feld<TextBox>(A, "txtArtikelbezeichnung").Text = "BC847";
             Feld<ComboBox>(A, "cboxBauform").SelectedItem = "SOT23";
             Assert.Equal(Color.Blue.ToArgb(), Farbe(A));
-            OpenFileDialog Dialog = Feld<OpenFileDialog>(A, "ofdBildAuswaehlen");
-            Dialog.FileName = Bild("bc847", Color.Red);
-            A.GetType().GetMethod("ofdBildAuswaehlen_FileOk", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(A, new object[] { Dialog, new System.ComponentModel.CancelEventArgs() });
+            string Artikelbild = Bild("bc847", Color.Red);
+            DateiWaehlen(Artikelbild);
+            Klick(A, "btnBildAuswaehlen");
             Assert.Equal(Color.Red.ToArgb(), Farbe(A));
             Klick(A, "btnArtikelSpeichern");
-            Assert.Equal(Dialog.FileName, Wert("select Bild from Artikel"));
+            Assert.Equal(Artikelbild, Wert("select Bild from Artikel"));
 
             A = Zeigen(new Artikel(Verbindung, "BC847", 0));
             Assert.Equal(Color.Red.ToArgb(), Farbe(A));

@@ -41,7 +41,22 @@ namespace Bauteileverwaltung.Tests
 
         protected static T Feld<T>(object _Objekt, string _Name)
         {
-            return (T)_Objekt.GetType().GetField(_Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(_Objekt);
+            for (Type Typ = _Objekt.GetType(); ; Typ = Typ.BaseType)
+            {
+                FieldInfo F = Typ.GetField(_Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (F != null) return (T)F.GetValue(_Objekt);
+            }
+        }
+
+        /// <summary>Wählt im nächsten Dateidialog die Datei _Pfad aus.</summary>
+        protected static void DateiWaehlen(string _Pfad)
+        {
+            Wenn("DialogForm", F =>
+            {
+                object Dialog = Feld<object>(F, "owner");
+                Feld<ComboBox>(Dialog, "fileNameComboBox").Text = _Pfad;
+                Klick(Dialog, "openSaveButton");
+            });
         }
 
         protected static T Zeigen<T>(T _Form) where T : Form

@@ -49,12 +49,11 @@ namespace Bauteileverwaltung.Tests
             foreach (string Bauform in new[] { "SO8", "TO92", "DIP8" })
             {
                 Hinzufuegen H = Zeigen(new Hinzufuegen(1, "Bauform", Verbindung, 0));
-                OpenFileDialog Dialog = Feld<OpenFileDialog>(H, "ofdBildAuswaehlen");
                 Feld<TextBox>(H, "txtBezeichnung").Text = Bauform;
                 if (Bauform != "TO92")
                 {
-                    Dialog.FileName = Bild;
-                    H.GetType().GetMethod("ofdBildAuswaehlen_FileOk", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(H, new object[] { Dialog, new System.ComponentModel.CancelEventArgs() });
+                    DateiWaehlen(Bild);
+                    Klick(H, "btnBildAuswaehlen");
                     Pumpen();
                     Assert.NotNull(Feld<PictureBox>(H, "picBild").Image);
                 }
