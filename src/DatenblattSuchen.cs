@@ -50,9 +50,9 @@ namespace Bauteileverwaltung
             label1.Name = "label1";
             label1.Text = "Artikelbezeichnung:";
             // txtSuchtext
-            txtSuchtext.Location = new Point(120, 12);
+            txtSuchtext.Location = new Point(130, 12);
             txtSuchtext.Name = "txtSuchtext";
-            txtSuchtext.Size = new Size(290, 20);
+            txtSuchtext.Size = new Size(280, 20);
             txtSuchtext.TabIndex = 0;
             // btnSuchen
             btnSuchen.Location = new Point(12, 45);

@@ -88,17 +88,6 @@ namespace Bauteileverwaltung.Tests
             Assert.Equal("2", Wert("select count(*) from Artikel"));
         }
 
-        private string Bild(string _Name, Color _Farbe)
-        {
-            string Pfad = Path.Combine(Ordner, _Name + ".png");
-            using (Bitmap B = new Bitmap(8, 8))
-            {
-                using (Graphics G = Graphics.FromImage(B)) G.Clear(_Farbe);
-                B.Save(Pfad);
-            }
-            return Pfad;
-        }
-
         private static int Farbe(Artikel _A)
         {
             return ((Bitmap)Feld<PictureBox>(_A, "picboxBild").Image).GetPixel(1, 1).ToArgb();

@@ -130,16 +130,11 @@ namespace Bauteileverwaltung.Tests
         [Fact]
         public void BauformBildAendernUndLagerplatzNurEinmal()
         {
-            string Bild = Path.Combine(Ordner, "to92.png");
-            using (Bitmap B = new Bitmap(8, 8))
-            {
-                using (Graphics G = Graphics.FromImage(B)) G.Clear(Color.Blue);
-                B.Save(Bild);
-            }
+            string Pfad = Bild("to92", Color.Blue);
             Daten.BauformHinzufuegen("TO92", "");
             Artikel("BC547", 1);
-            Daten.BauformBildAendern("TO92", Bild);
-            Assert.Equal(Bild, Wert("select BildPfad from Bauform"));
+            Daten.BauformBildAendern("TO92", Pfad);
+            Assert.Equal(Pfad, Wert("select BildPfad from Bauform"));
             Artikel A = Zeigen(new Artikel(Verbindung, "BC547", 0));
             Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)Feld<PictureBox>(A, "picboxBild").Image).GetPixel(1, 1).ToArgb());
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlServerCe;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,6 +58,18 @@ namespace Bauteileverwaltung.Tests
                 Feld<ComboBox>(Dialog, "fileNameComboBox").Text = _Pfad;
                 Klick(Dialog, "openSaveButton");
             });
+        }
+
+        /// <summary>Legt ein einfarbiges Bild an.</summary>
+        protected string Bild(string _Name, Color _Farbe)
+        {
+            string Pfad = Path.Combine(Ordner, _Name + ".png");
+            using (Bitmap B = new Bitmap(8, 8))
+            {
+                using (Graphics G = Graphics.FromImage(B)) G.Clear(_Farbe);
+                B.Save(Pfad);
+            }
+            return Pfad;
         }
 
         protected static T Zeigen<T>(T _Form) where T : Form

@@ -37,13 +37,7 @@ namespace Bauteileverwaltung.Tests
         [Fact]
         public void KopfdatenMitUndOhneBildSpeichernLadenAendern()
         {
-            string Bild = Path.Combine(Ordner, "platine.png");
-            using (Bitmap B = new Bitmap(8, 8))
-            {
-                using (Graphics G = Graphics.FromImage(B)) G.Clear(Color.Green);
-                B.Save(Bild);
-            }
-            NeuesProjekt("Netzteil", Bild).Close();
+            NeuesProjekt("Netzteil", Bild("platine", Color.Green)).Close();
             NeuesProjekt("Verstärker").Close();
             Assert.Equal("2", Wert("select count(*) from Projekte"));
 
