@@ -6,7 +6,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
 {
-  public class SqlCeDataReader : IDisposable
+  public class SqlCeDataReader
   {
     private readonly SqliteDataReader Reader;
     private readonly SqliteCommand Kommando;
@@ -34,11 +34,6 @@ namespace System.Data.SqlServerCe
       Reader.Close();
       Kommando.Dispose();
       Verbindung.OffeneReader.Remove(this);
-    }
-
-    public void Dispose()
-    {
-      Close();
     }
 
     public bool IsDBNull(int i)
