@@ -209,12 +209,7 @@ namespace Bauteileverwaltung.Tests
             Assert.Equal(Color.Blue, Liste.Items[1].ForeColor);
             Assert.NotEqual(Color.Blue, Liste.Items[0].ForeColor);
 
-            foreach (ListViewItem Eintrag in Liste.Items)
-            {
-                Eintrag.Selected = true;
-                Ereignis(Liste, "OnDoubleClick");
-                Eintrag.Selected = false;
-            }
+            AlleDoppelklicken(Liste);
             Assert.True(Gestartet(Datei_geoeffnet));
             Assert.True(Gestartet(Link_geoeffnet));
 

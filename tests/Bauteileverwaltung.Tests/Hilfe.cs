@@ -100,6 +100,17 @@ namespace Bauteileverwaltung.Tests
             typeof(Control).GetMethod(_OnMethode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_Control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>Öffnet jeden Eintrag einer Liste mit einem Doppelklick.</summary>
+        protected static void AlleDoppelklicken(ListView _Liste)
+        {
+            foreach (ListViewItem Eintrag in _Liste.Items)
+            {
+                Eintrag.Selected = true;
+                Ereignis(_Liste, "OnDoubleClick");
+                Eintrag.Selected = false;
+            }
+        }
+
         /// <summary>Tippt ein Zeichen; true, wenn ein Handler es abweist.</summary>
         protected static bool Taste(Control _Control, char _Zeichen)
         {

@@ -169,12 +169,7 @@ namespace Bauteileverwaltung.Tests
             ListView Liste = Feld<ListView>(P, "lstDateienWeblinks");
             Assert.Equal(new[] { "Schaltplan", "Forum" }, Liste.Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.Equal(Color.Blue, Liste.Items[1].ForeColor);
-            foreach (ListViewItem Eintrag in Liste.Items)
-            {
-                Eintrag.Selected = true;
-                Ereignis(Liste, "OnDoubleClick");
-                Eintrag.Selected = false;
-            }
+            AlleDoppelklicken(Liste);
             Assert.True(Gestartet(Datei_geoeffnet));
             Assert.True(Gestartet(Link_geoeffnet));
             Liste.Items[1].Selected = true;
