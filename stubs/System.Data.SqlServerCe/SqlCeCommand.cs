@@ -56,7 +56,7 @@ namespace System.Data.SqlServerCe
     /// Translates SQL CE's forms to SQLite's: "delete T where", Len(), "+" joining strings beside a
     /// literal, the INFORMATION_SCHEMA.COLUMNS query of one table, and IDENTITY columns.
     /// </summary>
-    internal static string Uebersetzen(string Sql)
+    private static string Uebersetzen(string Sql)
     {
       Match Spalten = Regex.Match(Sql, @"^\s*select\s+column_name\s+from\s+information_schema\.columns\s+where\s*\(?\s*table_name\s*=\s*'(\w+)'\s*\)?\s*$", RegexOptions.IgnoreCase);
       if (Spalten.Success)

@@ -21,13 +21,6 @@ namespace Bauteileverwaltung.Tests
             return int.Parse(Wert("select max(ID) from Artikel"));
         }
 
-        private void Ausfuehren(string _Sql)
-        {
-            Verbindung.Open();
-            new System.Data.SqlServerCe.SqlCeCommand(_Sql, Verbindung).ExecuteNonQuery();
-            Verbindung.Close();
-        }
-
         private string Zeilen(string _Sql)
         {
             Verbindung.Open();

@@ -40,6 +40,13 @@ namespace Bauteileverwaltung.Tests
             return Ergebnis;
         }
 
+        protected void Ausfuehren(string _Sql)
+        {
+            Verbindung.Open();
+            new System.Data.SqlServerCe.SqlCeCommand(_Sql, Verbindung).ExecuteNonQuery();
+            Verbindung.Close();
+        }
+
         protected static T Feld<T>(object _Objekt, string _Name)
         {
             for (Type Typ = _Objekt.GetType(); ; Typ = Typ.BaseType)

@@ -145,7 +145,6 @@ namespace Bauteileverwaltung.Tests
         {
             Projekt P = NeuesProjekt("Netzteil");
             string ID = Wert("select ID from Projekte");
-            DB Daten = new DB(Verbindung);
             Artikel("BC547", "NPN", 0, 0, 1);
             string Datei = Path.Combine(Ordner, "schaltplan.pdf"), Datei_geoeffnet = Ausfuehrbar(Datei);
             string Link = "https://example.org/netzteil", Link_geoeffnet = Oeffner(Link);
@@ -161,9 +160,7 @@ namespace Bauteileverwaltung.Tests
                 F.Close();
             });
             Klick(P, "btnTechnischeInfoHinzufuegen");
-            Verbindung.Open();
-            new System.Data.SqlServerCe.SqlCeCommand("insert into TechnischeInformationen (Artikel_ID, Bezeichnung, Pfad, Typ, Art) values (" + ID + ", 'Datenblatt', 'x.pdf', 1, 1)", Verbindung).ExecuteNonQuery();
-            Verbindung.Close();
+            Ausfuehren("insert into TechnischeInformationen (Artikel_ID, Bezeichnung, Pfad, Typ, Art) values (" + ID + ", 'Datenblatt', 'x.pdf', 1, 1)");
             P = Zeigen(new Projekt(Verbindung, "Netzteil"));
 
             ListView Liste = Feld<ListView>(P, "lstDateienWeblinks");
