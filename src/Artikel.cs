@@ -667,8 +667,8 @@ namespace Bauteileverwaltung {
             //Preise müssen zu hoher Menge kleiner sein, als mit weniger Menge
             if (((_PreisAb2 > 1 && _PreisAb3 > _PreisAb2 && _PreisAb4 > _PreisAb3) && (_Preis2 < _Preis1 && _Preis3 < _Preis2 && _Preis4 < _Preis3)) ||
                 ((_PreisAb2 > 1 && _PreisAb3 > _PreisAb2 && _PreisAb4 == 0 && _Preis2 < _Preis1 && _Preis3 < _Preis2 && _Preis4 == 0d)) ||
-                ((_PreisAb2 > 1 && _Preis3 == 0 && _PreisAb4 == 0 && _Preis2 < _Preis1 && _Preis3 == 0 && _Preis4 == 0)) ||
-                ((_PreisAb2 == 0 && _Preis3 == 0 && _PreisAb4 == 0 && _Preis1 != 0 && _Preis2 == 0 && _Preis3 == 0 && _Preis4 == 0))
+                ((_PreisAb2 > 1 && _PreisAb3 == 0 && _PreisAb4 == 0 && _Preis2 < _Preis1 && _Preis3 == 0 && _Preis4 == 0)) ||
+                ((_PreisAb2 == 0 && _PreisAb3 == 0 && _PreisAb4 == 0 && _Preis1 != 0 && _Preis2 == 0 && _Preis3 == 0 && _Preis4 == 0))
                ) {
                 if (cboxLieferanten.Text.Length > 0) {
                     //Lieferanten ID setzten
@@ -805,6 +805,7 @@ namespace Bauteileverwaltung {
                 }
             }
             combo.DropDownWidth = width;
+            g.Dispose();
         }
 
         protected Bitmap CopyBitmap(Bitmap source) {
@@ -812,8 +813,8 @@ namespace Bauteileverwaltung {
         }
 
         /// <summary>
-        /// The decoded image is copied into a new Bitmap before it is returned, so the returned
-        /// picture no longer depends on the closed stream. A missing file returns null, which
+        /// The decoded image is copied into a new Bitmap before the stream is closed, so the
+        /// returned picture no longer depends on the stream. A missing file returns null, which
         /// clears the picture box.
         /// </summary>
         private Bitmap BildZuweisen(string _Pfad) {
@@ -822,12 +823,18 @@ namespace Bauteileverwaltung {
             Bitmap _BildNew = null;
 
             if (File.Exists(_Pfad)) {
-                fs = new System.IO.FileStream(_Pfad, System.IO.FileMode.Open);
-                byte[] wert = new byte[Convert.ToInt32(fs.Length)];
-                fs.Read(wert, 0, Convert.ToInt32(fs.Length));
-                _BildNew = (Bitmap)Image.FromStream(fs);
-                fs.Close();
-                return new Bitmap(_BildNew);
+                fs = new System.IO.FileStream(_Pfad, System.IO.FileMode.Open, FileAccess.Read);
+                try {
+                    byte[] wert = new byte[Convert.ToInt32(fs.Length)];
+                    fs.Read(wert, 0, Convert.ToInt32(fs.Length));
+                    fs.Position = 0;
+                    _BildNew = (Bitmap)Image.FromStream(fs);
+                    return new Bitmap(_BildNew);
+                } finally {
+                    if (_BildNew != null)
+                        _BildNew.Dispose();
+                    fs.Close();
+                }
             } else
                 return null;
         }
@@ -888,7 +895,7 @@ namespace Bauteileverwaltung {
         private void picboxBild_Click(object sender, EventArgs e) {
             // A click toggles between the article picture and the package-form picture, but only
             // when both paths exist.
-            if (BildPfad[0].Length > 0 && BildPfad[1].Length > 0) {
+            if (!String.IsNullOrEmpty(BildPfad[0]) && !String.IsNullOrEmpty(BildPfad[1])) {
                 if (BildArtikel) {
                     picboxBild.Image = BildZuweisen(BildPfad[1]);
                     BildArtikel = false;

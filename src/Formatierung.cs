@@ -5,12 +5,12 @@ namespace Bauteileverwaltung
     class Formatierung
     {
         /// <summary>
-        /// Strips trailing "0" and "," characters, so "12,50" gives "12,5" and "3,0" gives "3". An
-        /// empty result becomes "0".
+        /// Strips trailing "0" and "," characters after a comma, so "12,50" gives "12,5", "3,0"
+        /// gives "3" and "100" stays. An empty result becomes "0".
         /// </summary>
         public string UnnoetigeNullenHinterKommaEntfernen(string _Wert)
         {
-            while (_Wert.Length > 0 && (_Wert.Substring(_Wert.Length - 1, 1).Equals("0") || _Wert.Substring(_Wert.Length - 1, 1).Equals(",")))
+            while (_Wert.Contains(",") && (_Wert.Substring(_Wert.Length - 1, 1).Equals("0") || _Wert.Substring(_Wert.Length - 1, 1).Equals(",")))
                 _Wert = _Wert.Substring(0, _Wert.Length - 1);
             if (_Wert.Length < 1)
                 _Wert = "0";

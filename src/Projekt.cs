@@ -67,14 +67,22 @@ namespace Bauteileverwaltung
             if (System.IO.File.Exists(_Pfad))
             {
                 Datei = new FileStream(_Pfad, FileMode.Open, FileAccess.Read);
-                byte[] BildBytes = new byte[Convert.ToInt32(Datei.Length)];
-                Datei.Read(BildBytes, 0, Convert.ToInt32(Datei.Length));
-                Bild = (Bitmap)Bitmap.FromStream(Datei);
-                Datei.Close();
+                try
+                {
+                    byte[] BildBytes = new byte[Convert.ToInt32(Datei.Length)];
+                    Datei.Read(BildBytes, 0, Convert.ToInt32(Datei.Length));
+                    Datei.Position = 0;
+                    Bild = (Bitmap)Bitmap.FromStream(Datei);
 
-                // A copy of the bitmap is returned because a bitmap created from a stream needs
-                // that stream for its lifetime, and the stream has already been closed.
-                return new Bitmap(Bild);
+                    // A copy of the bitmap is returned because a bitmap created from a stream needs
+                    // that stream for its lifetime, and the stream is closed below.
+                    return new Bitmap(Bild);
+                }
+                finally
+                {
+                    if (Bild != null) Bild.Dispose();
+                    Datei.Close();
+                }
             }
             else return null;
         }
@@ -214,6 +222,7 @@ namespace Bauteileverwaltung
             picBild.ImageLocation = "";
             BildPfad = "";
             picBild.Image = Bauteileverwaltung.Properties.Resources.KeinBild;
+            btnSpeichern.Enabled = true;
         }
 
         private void btnTechnischeInfoHinzufuegen_Click(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace Bauteileverwaltung.Tests
             Artikel A = Zeigen(new Artikel(Verbindung, "", 0));
             Feld<TextBox>(A, "txtArtikelbezeichnung").Text = _Bezeichnung;
             Feld<TextBox>(A, "txtArtikelbeschreibung").Text = "NPN Transistor";
-            Feld<TextBox>(A, "txtU").Text = "45";
+            Feld<TextBox>(A, "txtU").Text = "100";
             Feld<TextBox>(A, "txtI").Text = "0,1";
             Feld<TextBox>(A, "txtP").Text = "0,5";
             Feld<TextBox>(A, "txtToleranz").Text = "5";
@@ -49,7 +49,7 @@ namespace Bauteileverwaltung.Tests
             Artikel A = Zeigen(new Artikel(Verbindung, "BC547", 0));
             Assert.True(Feld<TextBox>(A, "txtArtikelbezeichnung").ReadOnly);
             Assert.Equal("NPN Transistor", Feld<TextBox>(A, "txtArtikelbeschreibung").Text);
-            Assert.Equal("45", Feld<TextBox>(A, "txtU").Text);
+            Assert.Equal("100", Feld<TextBox>(A, "txtU").Text);
             Assert.Equal("0,1", Feld<TextBox>(A, "txtI").Text);
             Assert.Equal("0,5", Feld<TextBox>(A, "txtP").Text);
             Assert.Equal("5", Feld<TextBox>(A, "txtToleranz").Text);
@@ -98,6 +98,7 @@ namespace Bauteileverwaltung.Tests
         {
             new DB(Verbindung).BauformHinzufuegen("SOT23", Bild("sot23", Color.Blue));
             Artikel A = Zeigen(new Artikel(Verbindung, "", 0));
+            Ereignis(Feld<PictureBox>(A, "picboxBild"), "OnClick");
             Feld<TextBox>(A, "txtArtikelbezeichnung").Text = "BC847";
             Feld<ComboBox>(A, "cboxBauform").SelectedItem = "SOT23";
             Assert.Equal(Color.Blue.ToArgb(), Farbe(A));

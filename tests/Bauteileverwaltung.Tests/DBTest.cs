@@ -55,6 +55,14 @@ namespace Bauteileverwaltung.Tests
         }
 
         [Fact]
+        public void ArtikelUpdateSchreibtDieSortID()
+        {
+            int ID = Artikel("BC547");
+            Daten.ArtikelUpdateInsert(ID, "BC547", "NPN", 45, 0.1m, 0.5m, "5", -55, 150, 0, true, 0.25m, " ", 0, 0, 10, 2, 100, 7, false, 3);
+            Assert.Equal("7", Wert("select SortID from Artikel where ID = " + ID));
+        }
+
+        [Fact]
         public void ArtikelLoeschenNurWennKeinProjektIhnVerwendet()
         {
             int Verwendet = Artikel("BC547"), Frei = Artikel("BC557");

@@ -48,6 +48,10 @@ namespace Bauteileverwaltung.Tests
             Assert.True(Feld<GroupBox>(P, "grpboxBauelemente").Enabled);
             Feld<TextBox>(P, "txtName").Text = "Netzteil 5 V";
             Klick(P, "btnSpeichern");
+            Klick(P, "btnBildLoeschen");
+            Assert.Equal("Es wurden noch nicht alle Werte gespeichert.\nSollen diese nun gespeichert werden?", Meldung(P.Close, DialogResult.Yes));
+            Assert.Equal("", Wert("select BildPfad from Projekte where Name = 'Netzteil 5 V'"));
+            P = Zeigen(new Projekt(Verbindung, "Netzteil 5 V"));
             Feld<RichTextBox>(P, "rtxtBeschreibung").Text = "geändert";
             Assert.Equal("Es wurden noch nicht alle Werte gespeichert.\nSollen diese nun gespeichert werden?", Meldung(P.Close, DialogResult.Yes));
             Assert.Equal("geändert", Wert("select Beschreibung from Projekte where Name = 'Netzteil 5 V'"));
