@@ -56,7 +56,7 @@ namespace Bauteileverwaltung {
 
             if (_ArtikelBezeichnung.Length > 0) {
                 txtArtikelbezeichnung.Text = _ArtikelBezeichnung;
-                FeldArtikelbeschreibungVerlassen();
+                FeldArtikelbezeichnungVerlassen();
             }
 
             txtArtikelbeschreibung.Focus();
@@ -76,8 +76,8 @@ namespace Bauteileverwaltung {
         /// open.
         /// </summary>
         public void ListenLaden() {
-            int max1 = 4;
-            int max2 = 0;
+            int maxBreite = 4;
+            int letzteHauptkategorieID = 0;
 
             cboxKategorie.Items.Clear();
             cboxLagerplatz.Items.Clear();
@@ -94,15 +94,15 @@ namespace Bauteileverwaltung {
             SqlCeDataReader SQLRead = SQLKom.ExecuteReader();
             SQLRead.Read();
             if (SQLRead.GetInt32(0) > 0)
-                max1 = SQLRead.GetInt32(1);
+                maxBreite = SQLRead.GetInt32(1);
             SQLKom = new SqlCeCommand("select count(*),Max(Len(Name))from Kategorie where ZuKategorie != '0'", SQLVerbindung);
             SQLRead = SQLKom.ExecuteReader();
             SQLRead.Read();
             if (SQLRead.GetInt32(0) > 0)
-                max1 += SQLRead.GetInt32(1);
+                maxBreite += SQLRead.GetInt32(1);
 
             //Trennzeichen, durch bilden der breitesten Bezeichnung, für die Kategorien
-            Trennzeichen = "".PadLeft((max1 * 2), '-');
+            Trennzeichen = "".PadLeft((maxBreite * 2), '-');
 
             //Kateogie Liste laden
             KategorieID.Clear();
@@ -113,15 +113,15 @@ namespace Bauteileverwaltung {
             while (SQLReader.Read()) {
                 // The rows come sorted by main category name, so a change in the main category ID
                 // marks a new group. A separator goes in only between groups, never before the
-                // first row, because max2 is still 0 there. Each separator gets ID 0, which keeps
-                // KategorieID index-aligned with cboxKategorie.Items.
-                if (SQLReader.GetInt32(3) != max2 && max2 != 0) {
+                // first row, because letzteHauptkategorieID is still 0 there. Each separator gets
+                // ID 0, which keeps KategorieID index-aligned with cboxKategorie.Items.
+                if (SQLReader.GetInt32(3) != letzteHauptkategorieID && letzteHauptkategorieID != 0) {
                     KategorieName.Add(Trennzeichen);
                     KategorieID.Add(0);
                 }
                 KategorieName.Add(SQLReader.GetString(0) + " -> " + SQLReader.GetString(1));
                 KategorieID.Add(SQLReader.GetInt32(2));
-                max2 = SQLReader.GetInt32(3);
+                letzteHauptkategorieID = SQLReader.GetInt32(3);
             }
 
             //Dem Kategorielistfeld zuweisen
@@ -360,7 +360,7 @@ namespace Bauteileverwaltung {
         #endregion
 
         private void txtArtikelbezeichnung_Leave(object sender, EventArgs e) {
-            FeldArtikelbeschreibungVerlassen();
+            FeldArtikelbezeichnungVerlassen();
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace Bauteileverwaltung {
         /// is loaded and its name is locked. An unknown name keeps the price and document groups
         /// disabled until the article is saved.
         /// </summary>
-        private void FeldArtikelbeschreibungVerlassen() {
+        private void FeldArtikelbezeichnungVerlassen() {
             Artikel_IDbestimmen();
 
             if (Artikel_ID != 0) {
@@ -656,7 +656,7 @@ namespace Bauteileverwaltung {
         private void btnLieferantenPreisSpeichern_Click(object sender, EventArgs e) {
             bool haveRow = false;
 
-            int LieferantenD = 0;
+            int LieferantenID = 0;
             double _Preis1 = PreiseUmwandeln(txtPreis1);
             double _Preis2 = PreiseUmwandeln(txtPreis2);
             double _Preis3 = PreiseUmwandeln(txtPreis3);
@@ -673,7 +673,7 @@ namespace Bauteileverwaltung {
                 if (cboxLieferanten.Text.Length > 0) {
                     //Lieferanten ID setzten
                     if (LieferantenListe.Count > 0 && cboxLieferanten.SelectedItem != null || cboxLieferanten.Text.Length > 0)
-                        LieferantenD = KeySuchenValueZurueck(cboxLieferanten, LieferantenListe, "Lieferanten");
+                        LieferantenID = KeySuchenValueZurueck(cboxLieferanten, LieferantenListe, "Lieferanten");
 
                     SqlCeDataReader SQLRead = null;
                     SqlCeCommand SQLKom = null;
@@ -692,16 +692,16 @@ namespace Bauteileverwaltung {
                     haveRow = false;
                     // There is at most one price row per supplier and article. An existing row is
                     // updated, otherwise a new one is inserted.
-                    SQLKom = new SqlCeCommand("select ID from Preise where Lieferanten_ID = '" + LieferantenD.ToString() + "' and Artikel_ID = '" + Artikel_ID.ToString() + "'", SQLVerbindung);
+                    SQLKom = new SqlCeCommand("select ID from Preise where Lieferanten_ID = '" + LieferantenID.ToString() + "' and Artikel_ID = '" + Artikel_ID.ToString() + "'", SQLVerbindung);
                     SQLRead = SQLKom.ExecuteReader();
                     haveRow = SQLRead.Read();
                     if (!haveRow) {
                         // Prices are written with three decimals and a dot as the separator. For
                         // example, 1,5 becomes "1.500", which keeps the SQL literal independent of
                         // the culture's comma.
-                        SQLKom = new SqlCeCommand("insert into Preise (Artikel_ID, Lieferanten_ID, Preis1, Preis2, Preis2Ab, Preis3, Preis3Ab, Preis4, Preis4Ab, Bestellnummer) values('" + Artikel_ID.ToString() + "','" + LieferantenD.ToString() + "','" + String.Format("{0:F3}", _Preis1).Replace(",", ".") + "','" + String.Format("{0:F3}", _Preis2).Replace(",", ".") + "','" + _PreisAb2.ToString() + "','" + String.Format("{0:F3}", _Preis3).Replace(",", ".") + "','" + _PreisAb3.ToString() + "','" + String.Format("{0:F3}", _Preis4).Replace(",", ".") + "','" + _PreisAb4.ToString() + "','" + txtBestellnummer.Text.Replace("'", "''") + "')", SQLVerbindung);
+                        SQLKom = new SqlCeCommand("insert into Preise (Artikel_ID, Lieferanten_ID, Preis1, Preis2, Preis2Ab, Preis3, Preis3Ab, Preis4, Preis4Ab, Bestellnummer) values('" + Artikel_ID.ToString() + "','" + LieferantenID.ToString() + "','" + String.Format("{0:F3}", _Preis1).Replace(",", ".") + "','" + String.Format("{0:F3}", _Preis2).Replace(",", ".") + "','" + _PreisAb2.ToString() + "','" + String.Format("{0:F3}", _Preis3).Replace(",", ".") + "','" + _PreisAb3.ToString() + "','" + String.Format("{0:F3}", _Preis4).Replace(",", ".") + "','" + _PreisAb4.ToString() + "','" + txtBestellnummer.Text.Replace("'", "''") + "')", SQLVerbindung);
                     } else {
-                        SQLKom = new SqlCeCommand("update Preise set Artikel_ID = '" + Artikel_ID.ToString() + "', Lieferanten_ID = '" + LieferantenD.ToString() + "', Preis1 = '" + String.Format("{0:F3}", _Preis1).Replace(",", ".") + "', Preis2 = '" + String.Format("{0:F3}", _Preis2).Replace(",", ".") + "', Preis2Ab = '" + _PreisAb2.ToString() + "', Preis3 = '" + String.Format("{0:F3}", _Preis3).Replace(",", ".") + "', Preis3Ab = '" + _PreisAb3.ToString() + "', Preis4 = '" + String.Format("{0:F3}", _Preis4).Replace(",", ".") + "', Preis4Ab = '" + _PreisAb4.ToString() + "', Bestellnummer = '" + txtBestellnummer.Text.Replace("'", "''") + "' where ID = '" + SQLRead.GetInt32(0).ToString() + "'", SQLVerbindung);
+                        SQLKom = new SqlCeCommand("update Preise set Artikel_ID = '" + Artikel_ID.ToString() + "', Lieferanten_ID = '" + LieferantenID.ToString() + "', Preis1 = '" + String.Format("{0:F3}", _Preis1).Replace(",", ".") + "', Preis2 = '" + String.Format("{0:F3}", _Preis2).Replace(",", ".") + "', Preis2Ab = '" + _PreisAb2.ToString() + "', Preis3 = '" + String.Format("{0:F3}", _Preis3).Replace(",", ".") + "', Preis3Ab = '" + _PreisAb3.ToString() + "', Preis4 = '" + String.Format("{0:F3}", _Preis4).Replace(",", ".") + "', Preis4Ab = '" + _PreisAb4.ToString() + "', Bestellnummer = '" + txtBestellnummer.Text.Replace("'", "''") + "' where ID = '" + SQLRead.GetInt32(0).ToString() + "'", SQLVerbindung);
                     }
                     SQLKom.ExecuteNonQuery();
 

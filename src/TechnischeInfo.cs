@@ -41,7 +41,7 @@ namespace Bauteileverwaltung
         /// </summary>
         public ListView Laden()
         {
-            bool b = false;
+            bool Vorhanden = false;
             LstView.Items.Clear();
           
             SQLVerbindung.Open();
@@ -56,9 +56,9 @@ namespace Bauteileverwaltung
             }
             SQLReader = SQLKommando.ExecuteReader();
             // The first row is read apart from the loop so an empty result leaves the list empty.
-            b = SQLReader.Read();
+            Vorhanden = SQLReader.Read();
             {
-                if (b)
+                if (Vorhanden)
                 {
                     
                     LstView.Items.Add(SQLReader.GetString(0));

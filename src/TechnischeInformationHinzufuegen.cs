@@ -177,7 +177,7 @@ namespace Bauteileverwaltung
         /// </summary>
         private void Speichern()
         {
-            Boolean neu = false;
+            Boolean vorhanden = false;
             int pfadtyp = 1;
             if (txtBezeichnung.Text.Trim().Length == 0)
                 MessageBox.Show(@"Bitte eine Bezeichnung eingeben.", "Hinweis");
@@ -202,8 +202,8 @@ namespace Bauteileverwaltung
                     kommando.Parameters.AddWithValue("@Pfad", txtPfad.Text);
                     kommando.Parameters.AddWithValue("@Art", Art.ToString());
                     datensaetze = kommando.ExecuteReader();
-                    neu = datensaetze.Read();
-                    if (neu)
+                    vorhanden = datensaetze.Read();
+                    if (vorhanden)
                     {
                         kommando = new SqlCeCommand("update TechnischeInformationen set Bezeichnung = @Bezeichnung where ID = @ID And Art = @Art", SQLVerbindung);
                         kommando.Parameters.AddWithValue("@Bezeichnung", txtBezeichnung.Text);
