@@ -797,7 +797,7 @@ namespace Bauteileverwaltung {
                 ? SystemInformation.VerticalScrollBarWidth : 0;
 
             int newWidth;
-            foreach (string s in ((ComboBox)sender).Items) {
+            foreach (string s in combo.Items) {
                 newWidth = (int)g.MeasureString(s, font).Width
                     + vertScrollBarWidth;
                 if (width < newWidth) {
@@ -825,9 +825,6 @@ namespace Bauteileverwaltung {
             if (File.Exists(_Pfad)) {
                 fs = new System.IO.FileStream(_Pfad, System.IO.FileMode.Open, FileAccess.Read);
                 try {
-                    byte[] wert = new byte[Convert.ToInt32(fs.Length)];
-                    fs.Read(wert, 0, Convert.ToInt32(fs.Length));
-                    fs.Position = 0;
                     _BildNew = (Bitmap)Image.FromStream(fs);
                     return new Bitmap(_BildNew);
                 } finally {

@@ -264,11 +264,9 @@ namespace Bauteileverwaltung
     // Anzahl Spalten einer Tabelle
     private int AnzahlSpalten(string _Tabelle)
     {
-      int Spalten = 0;
       this.SQLKommando = new SqlCeCommand("select * from " + _Tabelle, this.SQLVerbindung);
       this.SQLReader = this.SQLKommando.ExecuteReader();
-      Spalten = this.SQLReader.FieldCount;
-      return Spalten;
+      return this.SQLReader.FieldCount;
     }
 
     // *******************************************************************************

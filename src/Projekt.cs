@@ -69,9 +69,6 @@ namespace Bauteileverwaltung
                 Datei = new FileStream(_Pfad, FileMode.Open, FileAccess.Read);
                 try
                 {
-                    byte[] BildBytes = new byte[Convert.ToInt32(Datei.Length)];
-                    Datei.Read(BildBytes, 0, Convert.ToInt32(Datei.Length));
-                    Datei.Position = 0;
                     Bild = (Bitmap)Bitmap.FromStream(Datei);
 
                     // A copy of the bitmap is returned because a bitmap created from a stream needs
