@@ -43,7 +43,7 @@ namespace Bauteileverwaltung.Tests
         protected void Ausfuehren(string _Sql)
         {
             Verbindung.Open();
-            new System.Data.SqlServerCe.SqlCeCommand(_Sql, Verbindung).ExecuteNonQuery();
+            new SqlCeCommand(_Sql, Verbindung).ExecuteNonQuery();
             Verbindung.Close();
         }
 
